@@ -1,0 +1,61 @@
+using System;
+using System.Collections;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Remoting.Lifetime;
+using System.Runtime.Serialization.Formatters;
+using System.Threading;
+using RemoteComLib;
+
+public class DataReceiver : MarshalByRefObject, IDataReceiver
+{
+    private DataEventRepeators repeaters = new DataEventRepeators();
+
+    public void AddEventRepeater(DataEventRepeator repeater)
+    {
+        repeaters.Add(repeater);
+    }
+
+    public void SendData(string rec_data)
+    {
+        ReceiveDataEventArgs e = new ReceiveDataEventArgs();
+        e.Data = rec_data;
+        for (int i = repeaters.Count - 1; i >= 0; i--)
+        {
+            try
+            {
+                repeaters[i].OnReceiveData(this, e);
+            }
+            catch (Exception)
+            {
+                // Its client quit; Remove would call the proxy.
+                repeaters.RemoveAt(i);
+            }
+        }
+    }
+
+    public static void Main(string[] args)
+    {
+        LifetimeServices.LeaseTime = TimeSpan.Zero;
+        bool server = args[0] == "server";
+        BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full };
+        Hashtable props = new Hashtable();
+        props["port"] = server ? int.Parse(args[1]) : 0;
+        ChannelServices.RegisterChannel(new TcpChannel(props, null, provider), false);
+        if (server)
+        {
+            RemotingServices.Marshal(new DataReceiver(), "DataReceiver");
+            Thread.Sleep(Timeout.Infinite);
+        }
+        IDataReceiver receiver = (IDataReceiver)Activator.GetObject(typeof(IDataReceiver), args[1]);
+        DataEventRepeator repeater = new DataEventRepeator();
+        repeater.ReceiveData += (sender, e) => Console.WriteLine(e.Data);
+        receiver.AddEventRepeater(repeater);
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            receiver.SendData(line);
+        }
+    }
+}
