@@ -14,23 +14,28 @@ public class DataReceiver : MarshalByRefObject, IDataReceiver
 
     public void AddEventRepeater(DataEventRepeator repeater)
     {
-        repeaters.Add(repeater);
+        lock (repeaters)
+        {
+            repeaters.Add(repeater);
+        }
     }
 
     public void SendData(string rec_data)
     {
-        ReceiveDataEventArgs e = new ReceiveDataEventArgs();
-        e.Data = rec_data;
-        for (int i = repeaters.Count - 1; i >= 0; i--)
+        ReceiveDataEventArgs e = new ReceiveDataEventArgs { Data = rec_data };
+        lock (repeaters)
         {
-            try
+            for (int i = repeaters.Count - 1; i >= 0; i--)
             {
-                repeaters[i].OnReceiveData(this, e);
-            }
-            catch (Exception)
-            {
-                // Its client quit; Remove would call the proxy.
-                repeaters.RemoveAt(i);
+                try
+                {
+                    repeaters[i].OnReceiveData(this, e);
+                }
+                catch
+                {
+                    // Gone; Remove would call the proxy.
+                    repeaters.RemoveAt(i);
+                }
             }
         }
     }
@@ -38,12 +43,10 @@ public class DataReceiver : MarshalByRefObject, IDataReceiver
     public static void Main(string[] args)
     {
         LifetimeServices.LeaseTime = TimeSpan.Zero;
-        bool server = args[0] == "server";
-        BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full };
         Hashtable props = new Hashtable();
-        props["port"] = server ? int.Parse(args[1]) : 0;
-        ChannelServices.RegisterChannel(new TcpChannel(props, null, provider), false);
-        if (server)
+        props["port"] = args[0] == "server" ? int.Parse(args[1]) : 0;
+        ChannelServices.RegisterChannel(new TcpChannel(props, null, new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full }), false);
+        if (args[0] == "server")
         {
             RemotingServices.Marshal(new DataReceiver(), "DataReceiver");
             Thread.Sleep(Timeout.Infinite);
