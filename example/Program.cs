@@ -42,7 +42,8 @@ public class DataReceiver : MarshalByRefObject, IDataReceiver
 
     public static void Main(string[] args)
     {
-        LifetimeServices.LeaseTime = TimeSpan.Zero;
+        // Mono ends a Zero lease at once.
+        LifetimeServices.LeaseTime = TimeSpan.FromDays(36500);
         Hashtable props = new Hashtable();
         props["port"] = args[0] == "server" ? int.Parse(args[1]) : 0;
         ChannelServices.RegisterChannel(new TcpChannel(props, null, new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full }), false);
