@@ -5,7 +5,7 @@ namespace RemoteComLib
     /// <summary>
     /// A plain List of repeaters; it adds no members of its own.
     /// </summary>
-    public class DataEventRepeators : System.Collections.Generic.List<DataEventRepeator>
+    public class DataEventRepeators : List<DataEventRepeator>
     {
 
     }
